@@ -59,15 +59,15 @@ public class SoundControl : MonoBehaviour
 
 	public void SoundOff()
 	{
-		main.mute = false;
-		fx.mute = false;
-		click.mute = false;
+		main.mute = true;
+		fx.mute = true;
+		click.mute = true;
 	}
 
 	public void SoundOn()
 	{
-		main.mute = true;
-		fx.mute = true;
-		click.mute = true;
+		main.mute = false;
+		fx.mute = false;
+		click.mute = false;
 	}
 }
