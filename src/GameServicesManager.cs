@@ -89,6 +89,7 @@ public class GameServicesManager : MonoBehaviour
 				// never reported.
 				if (isInt && savedScore != 0) {
 					SubmitNewLeaderboardScore (savedScore);
+					reportedScore = true;
 				}
 			}
 
