@@ -186,10 +186,10 @@ public class GameServicesManager : MonoBehaviour
 			if (score > achievementThresholds [i]) {
 				// Unlock the achievement
 				if (Application.platform == RuntimePlatform.Android) {
-					Social.ReportProgress (achievementIds [i], score, (bool success) => {
+					Social.ReportProgress (achievementIds [i], 100.0, (bool success) => {
 					});
 				} else if (Application.platform == RuntimePlatform.IPhonePlayer) {
-					Social.ReportProgress (iAchievementIds [i], score, (bool success) => {
+					Social.ReportProgress (iAchievementIds [i], 100.0, (bool success) => {
 					});
 				}
 			}

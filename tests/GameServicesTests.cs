@@ -31,7 +31,7 @@ public class GameServicesTests : EngineTest
 		Assert.False (services.IsLoggedIn ());
 		Engine.Run (0.2);
 		Assert.True (services.IsLoggedIn ());
-		Assert.Equal (new[] { "signed in", "score 120 reported to YOUR_LEADERBOARD_ID", "progress 120 reported for a10", "progress 120 reported for a50" }, PlayGamesPlatform.Instance.calls);
+		Assert.Equal (new[] { "signed in", "score 120 reported to YOUR_LEADERBOARD_ID", "progress 100 reported for a10", "progress 100 reported for a50" }, PlayGamesPlatform.Instance.calls);
 		Assert.False (controller.btnSignIn.activeSelf);
 	}
 
@@ -76,7 +76,7 @@ public class GameServicesTests : EngineTest
 		GameServicesManager services = Scene (RuntimePlatform.IPhonePlayer, "120");
 		Engine.Run (1);
 		services.ShowLeaderBoard ();
-		Assert.Equal (new[] { "signed in", "score 120 reported to ios_board", "progress 120 reported for i10", "progress 120 reported for i50", "leaderboard shown" }, Social.Active.calls);
+		Assert.Equal (new[] { "signed in", "score 120 reported to ios_board", "progress 100 reported for i10", "progress 100 reported for i50", "leaderboard shown" }, Social.Active.calls);
 		Assert.Empty (PlayGamesPlatform.Instance.calls);
 	}
 
