@@ -10,14 +10,14 @@ using UnityEngine.SocialPlatforms.GameCenter;
 public class GameServicesManager : MonoBehaviour
 {
 
-	[HeaderAttribute ("Global Settings")]
+	[Header ("Global Settings")]
 	public float delayToGameServicesConnect = 0.5f;
 
-	[HeaderAttribute ("Google Play Games")]
+	[Header ("Google Play Games")]
 	public string leaderBoardID = string.Empty;
 
 	// iOS Game Center
-	[HeaderAttribute ("Apple Game Center")]
+	[Header ("Apple Game Center")]
 	public string iLeaderBoardID = string.Empty;
 	/// <summary>
 	/// Parallel arrays: threshold i pairs with achievementIds[i] on Android and iAchievementIds[i]
